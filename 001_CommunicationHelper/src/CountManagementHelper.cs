@@ -1,0 +1,45 @@
+using Common.Message.CountMessages;
+using CTMS.Constants;
+
+namespace CommunicationHelper
+{
+    /// <summary>
+    /// Client for the count service. It has a single fetch call.
+    /// </summary>
+    public class CountManagementHelper : CommunicationHelperBase
+    {
+        private static CountManagementHelper _instance;
+        /// <summary>
+        /// The constructor is private, so callers use Instance.
+        /// </summary>
+        private CountManagementHelper() { }
+        public static CountManagementHelper Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = new CountManagementHelper();
+                }
+                return _instance;
+            }
+        }
+
+        /// <summary>
+        /// The action constant is spelled GetCout. That constant is what gets sent.
+        /// </summary>
+        public FetchCountRes GetCount(FetchCountReq request)
+        {
+            FetchCountRes response = SendRequest<FetchCountRes>(request, CountServiceActions.GetCout);
+            return response;
+        }
+
+        /// <summary>
+        /// The count request is routed to CountService.
+        /// </summary>
+        protected override Services Service
+        {
+            get { return Services.CountService; }
+        }
+    }
+}

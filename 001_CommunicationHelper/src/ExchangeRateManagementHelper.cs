@@ -1,0 +1,83 @@
+using CommunicationHelper;
+using Common.Message.ExchangeRatesMessages;
+using CTMS.Constants;
+
+namespace CommunicationHelper
+{
+    /// <summary>
+    /// Singleton client for the exchange-rate service; each method sends its request with one
+    /// action and returns the typed response unchanged.
+    /// </summary>
+    public class ExchangeRateManagementHelper : CommunicationHelperBase
+    {
+        private static ExchangeRateManagementHelper _instance;
+
+        private ExchangeRateManagementHelper()
+        {
+        }
+
+        public static ExchangeRateManagementHelper Instance
+        {
+            get
+            {
+                // Lazy creation is not thread-safe; concurrent first access can create more than
+                // one instance.
+                if (_instance == null)
+                {
+                    _instance = new ExchangeRateManagementHelper();
+                }
+
+                return _instance;
+            }
+        }
+
+        public SearchExchangeRateRes DoExchangeRateSearch(SearchExchangeRateReq request)
+        {
+            var res = SendRequest<SearchExchangeRateRes>(request, ExchangeRateServiceActions.SearchExchangeRate);
+            return res;
+        }
+
+        /// <summary>
+        /// One action serves both insert and update, so the request content decides which happens.
+        /// </summary>
+        public SaveExchangeRateRes DoSaveExchangeRate(SaveExchangeRateReq request)
+        {
+            var res = SendRequest<SaveExchangeRateRes>(request, ExchangeRateServiceActions.InsertUpdateExchangeRate);
+
+            return res;
+        }
+
+        public DeleteExchangeRateRes DoDeleteExchangeRate(DeleteExchangeRateReq request)
+        {
+            var res = SendRequest<DeleteExchangeRateRes>(request, ExchangeRateServiceActions.DeleteExchangeRate);
+
+            return res;
+        }
+
+        public FetchAllExchangeRateRes GetAllExchangeRate(FetchAllExchangeRateReq request)
+        {
+            var res = SendRequest<FetchAllExchangeRateRes>(request, ExchangeRateServiceActions.FetchAllExchangeRate);
+
+            return res;
+        }
+
+        public FetchExchangeRateRes GetExchangeRate(FetchExchangeRateReq request)
+        {
+            var res = SendRequest<FetchExchangeRateRes>(request, ExchangeRateServiceActions.FetchExchangeRate);
+
+            return res;
+        }
+
+        /// <summary>
+        /// Routes every SendRequest call in this class to the exchange-rate service.
+        /// </summary>
+        protected override Services Service
+        {
+            get
+            {
+                return Services.ExchangeRateManagement;
+            }
+        }
+
+    }
+}

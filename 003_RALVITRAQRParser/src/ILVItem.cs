@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+
+namespace RALVITRA.QRParser
+{
+    public class ILVItem
+    {
+        private string _ID;
+        private int _Length;
+        private string _Value;
+        private List<ILVItem> _SubItems;
+
+        public string ID { get => _ID; set => _ID = value; }
+        public int Length { get => _Length; set => _Length = value; }
+        public string Value { get => _Value; set => _Value = value; }
+        public List<ILVItem> SubItems { get => _SubItems; set => _SubItems = value; }
+
+        public override string ToString()
+        {
+            var results = string.Empty;
+
+            if (this.SubItems != null && this.SubItems.Count > 0)
+            {
+                foreach (var subITem in this.SubItems)
+                {
+                    // Each sub-item is written as ID, two-digit length, then value. For example,
+                    // ID "00", length 5 and value "ABCDE" give "0005ABCDE".
+                    this.Value += subITem.ID + subITem.Length.ToString("D2") + subITem.Value ;
+                }
+
+                // The length is recomputed from the joined sub-item text so it matches what is
+                // emitted.
+                this.Length = this.Value.Length;
+            }
+
+            results = this.ID + this.Length.ToString("D2") + this.Value ;
+            return results;
+        }
+
+    }
+}
