@@ -394,12 +394,11 @@ namespace RALVITRA.QRParser
                 ID = "60",
             };
 
-            // The merchant city is limited to 13 characters here, while the alternate-language
-            // city below allows 15.
-            if (data.MerchantCity.Length > 13)
+            // The merchant city is limited to 15 characters, as the alternate-language city below.
+            if (data.MerchantCity.Length > 15)
             {
-                ilv.Length = 13;
-                ilv.Value = data.MerchantCity.PadRightExact(13);
+                ilv.Length = 15;
+                ilv.Value = data.MerchantCity.PadRightExact(15);
             }
             else
             {
