@@ -141,13 +141,12 @@ namespace CommunicationHelper
 
 
         /// <summary>
-        /// This call is sent under UpdatePasswordReq, the same action that UpdatePassword uses. The
-        /// service therefore receives a keep-alive under that action, and its reply is read as
+        /// The keep-alive is sent under its own SessionKeepAlive action, and its reply is read as
         /// SessionKeepAliveRes.
         /// </summary>
         public SessionKeepAliveRes SessionKeepAlive(SessionKeepAliveReq request)
         {
-            var response = SendRequest<SessionKeepAliveRes>(request, UserServiceActions.UpdatePasswordReq);
+            var response = SendRequest<SessionKeepAliveRes>(request, UserServiceActions.SessionKeepAlive);
             return response;
         }
 

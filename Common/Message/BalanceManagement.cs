@@ -1,0 +1,7 @@
+// Request and response types passed whole between the clients and their service; no line reads or
+// sets a member of them, so they declare none.
+namespace Common.Message.BalanceManagement
+{
+    public class SearchBalanceManagementReq { }
+    public class SearchBalanceManagementRes { }
+}
