@@ -1,5 +1,6 @@
 using Common.Message.BalanceManagement;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -19,7 +20,7 @@ namespace CommunicationHelper
             {
                 if (_instance == null)
                 {
-                    _instance = new BalanceManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new BalanceManagementHelper(), null);
                 }
                 return _instance;
             }

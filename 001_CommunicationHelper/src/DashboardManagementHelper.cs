@@ -1,5 +1,6 @@
 using Common.Message.DasboardMessages;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -22,7 +23,7 @@ namespace CommunicationHelper
                 // that.
                 if (_instance == null)
                 {
-                    _instance = new DashboardManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new DashboardManagementHelper(), null);
                 }
                 return _instance;
             }

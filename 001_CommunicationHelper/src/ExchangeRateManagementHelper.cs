@@ -1,6 +1,7 @@
 using CommunicationHelper;
 using Common.Message.ExchangeRatesMessages;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -20,11 +21,11 @@ namespace CommunicationHelper
         {
             get
             {
-                // Lazy creation is not thread-safe; concurrent first access can create more than
-                // one instance.
+                // Lazy creation; when threads race on the first access, only the first instance
+                // stored is kept, and all of them get it.
                 if (_instance == null)
                 {
-                    _instance = new ExchangeRateManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new ExchangeRateManagementHelper(), null);
                 }
 
                 return _instance;

@@ -3,6 +3,7 @@ using Common.Message.HostMessages;
 using CTMS.Constants;
 using Framework.Definitions;
 using RestSharp;
+using System.Threading;
 
 
 namespace CommunicationHelper
@@ -21,8 +22,8 @@ namespace CommunicationHelper
         }
 
         /// <summary>
-        /// Lazy singleton without a lock, like the other helpers. A first read from two threads at
-        /// once can create two instances.
+        /// Lazy singleton, like the other helpers. When two threads read it first at once, only
+        /// the first instance stored is kept, and both get it.
         /// </summary>
         public static HostManagementHelper Instance
         {
@@ -30,7 +31,7 @@ namespace CommunicationHelper
             {
                 if (_instance == null)
                 {
-                    _instance = new HostManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new HostManagementHelper(), null);
                 }
                 return _instance;
             }

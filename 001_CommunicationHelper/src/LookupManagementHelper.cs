@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Common.Constants;
 using Common.DbPropertyLayer;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -24,11 +25,11 @@ namespace CommunicationHelper
         {
             get
             {
-                // Lazy creation without a lock: two threads hitting this first at once can each
-                // build an instance, and callers may briefly hold different objects.
+                // Lazy creation: two threads hitting this first at once can each build an
+                // instance, but only the first one stored is kept, and both get it.
                 if (_instance == null)
                 {
-                    _instance = new LookupManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new LookupManagementHelper(), null);
                 }
 
                 return _instance;

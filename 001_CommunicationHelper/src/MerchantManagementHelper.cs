@@ -2,6 +2,7 @@ using Common.Message.MerchantMessages;
 using Common.Message.MerchantMessages.InvoiceCloudMessages;
 using Common.Message.TahweelMessages;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -34,7 +35,7 @@ namespace CommunicationHelper
             {
                 if (_instance == null)
                 {
-                    _instance = new MerchantManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new MerchantManagementHelper(), null);
                 }
                 return _instance;
             }

@@ -1,5 +1,6 @@
 using Common.Message.SupportTicketMessages;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -22,7 +23,7 @@ namespace CommunicationHelper
                 // that.
                 if (_instance == null)
                 {
-                    _instance = new SupportTicketManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new SupportTicketManagementHelper(), null);
                 }
                 return _instance;
             }

@@ -1,5 +1,6 @@
 using Common.Message.SysPrefrencesMessages;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -22,7 +23,7 @@ namespace CommunicationHelper
                 // that.
                 if (_instance == null)
                 {
-                    _instance = new SysPrefrenceManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new SysPrefrenceManagementHelper(), null);
                 }
                 return _instance;
             }

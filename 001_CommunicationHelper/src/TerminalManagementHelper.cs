@@ -4,6 +4,7 @@ using Common.Message.TerminalMessages.InventorySimCard;
 using CTMS.Constants;
 using Framework.Definitions;
 using RestSharp;
+using System.Threading;
 
 
 namespace CommunicationHelper
@@ -32,9 +33,8 @@ namespace CommunicationHelper
         }
 
         /// <summary>
-        /// Lazy singleton with no lock. Two threads reading it for the first time at once can each
-        /// build an instance; since the instance holds no state of its own here, the one left in
-        /// _instance differs only in identity.
+        /// Lazy singleton. Two threads reading it for the first time at once can each build an
+        /// instance, but only the first one stored in _instance is kept, and both get it.
         /// </summary>
         public static TerminalManagementHelper Instance
         {
@@ -42,7 +42,7 @@ namespace CommunicationHelper
             {
                 if (_instance == null)
                 {
-                    _instance = new TerminalManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new TerminalManagementHelper(), null);
                 }
                 return _instance;
             }

@@ -1,5 +1,6 @@
 using Common.Message.TransactionMessages;
 using CTMS.Constants;
+using System.Threading;
 
 namespace CommunicationHelper
 {
@@ -23,7 +24,7 @@ namespace CommunicationHelper
                 // The helper is created lazily on the first read and reused for every later call.
                 if (_instance == null)
                 {
-                    _instance = new TransactionManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new TransactionManagementHelper(), null);
                 }
                 return _instance;
             }

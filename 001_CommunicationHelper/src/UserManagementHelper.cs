@@ -3,6 +3,7 @@ using Common.Message.UserMessages;
 using CTMS.Constants;
 using Framework.Definitions;
 using RestSharp;
+using System.Threading;
 
 
 namespace CommunicationHelper
@@ -21,8 +22,8 @@ namespace CommunicationHelper
         }
 
         /// <summary>
-        /// Lazy singleton without a lock. A first read from two threads at once can create two
-        /// instances.
+        /// Lazy singleton, like the other helpers. When two threads read it first at once, only
+        /// the first instance stored is kept, and both get it.
         /// </summary>
         public static UserManagementHelper Instance
         {
@@ -30,7 +31,7 @@ namespace CommunicationHelper
             {
                 if (_instance == null)
                 {
-                    _instance = new UserManagementHelper();
+                    Interlocked.CompareExchange(ref _instance, new UserManagementHelper(), null);
                 }
                 return _instance;
             }
