@@ -110,21 +110,39 @@ namespace Tests
         public void MerchantFieldsAreRequiredOnlyWhenValidated(string field)
         {
             var data = Sample();
-            typeof(QRData).GetProperty(field).SetValue(data, "");
+            typeof(QRData).GetProperty(field).SetValue(data, null);
 
-            Assert.StartsWith("000201", Parser.ComposeQRISO(data, false));
+            var parsed = Parser.ComposeQrData(Parser.ComposeQRISO(data, false));
+            Assert.Equal("818", parsed.TransactionCurrency);
+            Assert.Equal("EG", parsed.CountryCode);
             var error = Assert.Throws<Exception>(() => Parser.ComposeQRISO(data, true));
             Assert.Equal(field + " Required", error.Message);
         }
 
         [Fact]
-        public void TahweelBlockWithoutNetworkIdThrows()
+        public void TahweelBlockNeedsNetworkIdAndMerchantIdOnlyWhenValidated()
         {
             var data = Sample();
+            data.MerchantAccountTahweelInfo.MerchantID = null;
+            Assert.Equal("MerchantAccountTahweelInformation.MerchantID Required", Assert.Throws<Exception>(() => Parser.ComposeQRISO(data, true)).Message);
+            var parsed = Parser.ComposeQrData(Parser.ComposeQRISO(data, false));
+            Assert.Equal("TAHWEEL-NETWORK1", parsed.MerchantAccountTahweelInfo.NetworkID);
+            Assert.Equal("5411", parsed.MerchantCategoryCode);
+
             data.MerchantAccountTahweelInfo.NetworkID = null;
 
             var error = Assert.Throws<Exception>(() => Parser.ComposeQRISO(data, false));
             Assert.Equal("MerchantAccountTahweelInformation.NetworkID Required", error.Message);
+        }
+
+        [Fact]
+        public void TemplateItemEncodesTheSameTextEachTime()
+        {
+            var template = Parser.ComposeAdditionalDataFieldTemplate(new AdditionalDataFieldTemplate { BillNumber = "INV-001" });
+
+            Assert.Equal("62110107INV-001", template.ToString());
+            Assert.Equal("62110107INV-001", template.ToString());
+            Assert.Equal("62110107INV-001", Parser.ParseISO("62110107INV-001")[0].ToString());
         }
     }
 }

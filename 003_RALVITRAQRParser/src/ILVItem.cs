@@ -20,6 +20,8 @@ namespace RALVITRA.QRParser
 
             if (this.SubItems != null && this.SubItems.Count > 0)
             {
+                // The value is rebuilt from the sub-items on every call.
+                this.Value = string.Empty;
                 foreach (var subITem in this.SubItems)
                 {
                     // Each sub-item is written as ID, two-digit length, then value. For example,

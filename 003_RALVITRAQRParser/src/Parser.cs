@@ -247,7 +247,7 @@ namespace RALVITRA.QRParser
             {
                 ID = "52",
                 Length = 4,
-                Value = data.MerchantCategoryCode.PadRightExact(4)
+                Value = (data.MerchantCategoryCode ?? string.Empty).PadRightExact(4)
             };
             ilvList.Add(ilv);
 
@@ -372,14 +372,14 @@ namespace RALVITRA.QRParser
 
             // The merchant name is written with its own length up to 25 characters. Anything
             // longer is written at width 25.
-            if (data.MerchantName.Length>25)
+            if (data.MerchantName?.Length > 25)
             {
                 ilv.Length = 25;
                 ilv.Value = data.MerchantName.PadRightExact(25);
             }
             else
             {
-                ilv.Length = data.MerchantName.Length;
+                ilv.Length = data.MerchantName?.Length ?? 0;
                 ilv.Value = data.MerchantName;
             }
             
@@ -395,14 +395,14 @@ namespace RALVITRA.QRParser
             };
 
             // The merchant city is limited to 15 characters, as the alternate-language city below.
-            if (data.MerchantCity.Length > 15)
+            if (data.MerchantCity?.Length > 15)
             {
                 ilv.Length = 15;
                 ilv.Value = data.MerchantCity.PadRightExact(15);
             }
             else
             {
-                ilv.Length = data.MerchantCity.Length;
+                ilv.Length = data.MerchantCity?.Length ?? 0;
                 ilv.Value = data.MerchantCity;
             }
            
@@ -829,7 +829,7 @@ namespace RALVITRA.QRParser
 
             // A merchant ID of up to 9 characters is written at width 9, and anything longer is
             // written at width 14. So "12345" takes width 9 and "1234567890" takes width 14.
-            if (data.MerchantAccountTahweelInfo.MerchantID.Length >9)
+            if (data.MerchantAccountTahweelInfo.MerchantID?.Length > 9)
             {
                 subIlv.Length = 14;
                 subIlv.Value = data.MerchantAccountTahweelInfo.MerchantID.PadRightExact(14);
@@ -837,7 +837,7 @@ namespace RALVITRA.QRParser
             else
             {
                 subIlv.Length = 9;
-                subIlv.Value = data.MerchantAccountTahweelInfo.MerchantID.PadRightExact(9);
+                subIlv.Value = (data.MerchantAccountTahweelInfo.MerchantID ?? string.Empty).PadRightExact(9);
             }
 
             ilv.SubItems.Add(subIlv);
