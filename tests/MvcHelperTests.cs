@@ -177,7 +177,7 @@ namespace Tests
         [InlineData(" fALSE ", false)]
         [InlineData("0", false)]
         [InlineData("yes", true)]
-        [InlineData(null, true)]
+        [InlineData(null, false)]
         public void ToBooleanReadsTrueFalseAndZero(string text, bool expected)
         {
             Assert.Equal(expected, text.ToBoolean());

@@ -20,7 +20,7 @@ namespace CTMS.Helper.Extensions
             if (String.Equals(strRes, "True", StringComparison.OrdinalIgnoreCase))
                 return true;
 
-            return strRes != "0";
+            return strRes != "" && strRes != "0";
         }
 
         public static string DecryptDataByRC4(this string val)
