@@ -16,17 +16,15 @@ namespace RALVITRA.QRParser
 
         public override string ToString()
         {
-            var results = string.Empty;
-
             if (this.SubItems != null && this.SubItems.Count > 0)
             {
                 // The value is rebuilt from the sub-items on every call.
                 this.Value = string.Empty;
-                foreach (var subITem in this.SubItems)
+                foreach (var subItem in this.SubItems)
                 {
                     // Each sub-item is written as ID, two-digit length, then value. For example,
                     // ID "00", length 5 and value "ABCDE" give "0005ABCDE".
-                    this.Value += subITem.ID + subITem.Length.ToString("D2") + subITem.Value ;
+                    this.Value += subItem.ID + subItem.Length.ToString("D2") + subItem.Value ;
                 }
 
                 // The length is recomputed from the joined sub-item text so it matches what is
@@ -34,8 +32,7 @@ namespace RALVITRA.QRParser
                 this.Length = this.Value.Length;
             }
 
-            results = this.ID + this.Length.ToString("D2") + this.Value ;
-            return results;
+            return this.ID + this.Length.ToString("D2") + this.Value ;
         }
 
     }

@@ -5,12 +5,12 @@ namespace RALVITRA.QRParser
     /// </summary>
     public class MVisaAccountInformation
     {
-        private string pAN;
+        private string pan;
 
         public string PAN
         {
-            get { return pAN; }
-            set { pAN = value; }
+            get { return pan; }
+            set { pan = value; }
         }
     }
 }

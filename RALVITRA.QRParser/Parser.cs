@@ -39,7 +39,7 @@ namespace RALVITRA.QRParser
                 }
                 //FIELD ID 26
                 field = ilvList.FirstOrDefault(f => f.ID == "26");
-                var subField = new ILVItem();
+                ILVItem subField = null;
                 if (field!=null && field.SubItems!=null) {
                     qrData.MerchantAccountTahweelInfo = new MerchantAccountInformation();
                     subField = field.SubItems.FirstOrDefault(f => f.ID == "00");
@@ -86,7 +86,6 @@ namespace RALVITRA.QRParser
 
                 //FIELD ID 64
                 field = ilvList.FirstOrDefault(f => f.ID == "64");
-                subField = new ILVItem();
                 if (field != null && field.SubItems != null)
                 {
                     qrData.MerchantInformationLanguageTemplate = new MerchantInformationLanguageTemplate();
